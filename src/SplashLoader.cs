@@ -30,6 +30,7 @@ public class SplashLoader : MonoBehaviour
 				// Waits until the file has loaded, so the texture is ready when added.
 				yield return www;
 				displayer.AddSplash(www.texture);
+				www.Dispose();
 
 				// Display starts only once, right after the first accepted image loads.
 				if (firstSplash){

@@ -67,9 +67,10 @@ public class Texture2D : Texture { }
 public class Material { public Texture mainTexture; }
 public class MeshRenderer : Component { public Material material = new Material(); }
 
-public class WWW(string url) {
+public class WWW(string url) : IDisposable {
 	public byte[] bytes = File.ReadAllBytes(new Uri(url).LocalPath);
 	public Texture2D texture = new Texture2D { name = Path.GetFileName(url) };
+	public void Dispose() { }
 }
 
 public static class Application {
