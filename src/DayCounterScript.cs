@@ -34,7 +34,7 @@ public class DayCounterScript : MonoBehaviour {
 		
 		Languages.Instance.ApplyProperties(dayCountText, DayLocalizationLink);
 		
-		// Display day count with respective day velue
+		// Display day count with respective day value
 		dayCountText.Text = Languages.Instance.GetLocalizedValue(DayLocalizationLink)+" "+day;
 		
 		// Display day name, with day of the week key sent
